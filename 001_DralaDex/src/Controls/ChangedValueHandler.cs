@@ -1,0 +1,6 @@
+using System;
+
+namespace DralaDex.Controls
+{
+    public delegate void ChangedValueHandler(Object sender);
+}

@@ -1,0 +1,1046 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Input;
+using DralaDex;
+using System.Windows;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.ExceptionServices;
+using System.Security;
+using System.Threading;
+using System.Windows.Interop;
+using System.ComponentModel;
+
+#pragma warning disable 1591, 0628, 0108
+
+public class ViewModelBase : INotifyPropertyChanged, IViewModelBase
+{
+    public virtual event PropertyChangedEventHandler PropertyChanged;
+
+    public void VerifyPropertyName(string propertyName)
+    {
+    }
+
+    public virtual void Exit(object sender, EventArgs e)
+    {
+    }
+
+    protected virtual void OnPropertyChanged(string propertyName)
+    {
+        raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+    }
+
+    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    {
+        PropertyChangedEventHandler eventHandler = PropertyChanged;
+        if (eventHandler != null)
+            eventHandler.Invoke(value0, value1);
+    }
+}
+
+public class RelayCommand : ICommand
+{
+    private  System.Action execute;
+    private  System.Func<bool> canExecute;
+
+    public virtual event EventHandler CanExecuteChanged
+    {
+        add
+        {
+            if (canExecute != null)
+                CommandManager.RequerySuggested += value;
+        }
+        remove
+        {
+            if (canExecute != null)
+                CommandManager.RequerySuggested -= value;
+        }
+    }
+
+    public RelayCommand(System.Action execute, System.Func<bool> canExecute)
+    {
+        if (execute == null)
+        {
+            throw new ArgumentNullException("execute");
+        }
+
+        this.execute = execute;
+        this.canExecute = canExecute;
+    }
+
+    public virtual bool CanExecute(object parameter)
+    {
+        return canExecute == null ? true : canExecute();
+    }
+
+    public virtual void Execute(object parameter)
+    {
+        execute();
+    }
+}
+public class FixtureViewModel : ViewModelBase
+{
+    private ICommand updatePreviewCommand;
+    private ICommand createGeometryCommand;
+    private ICommand editLayoutCommand;
+    private Enum isLockMaskvisible;
+    private unsafe Fixture* m_model;
+    private unsafe FixtureUI* m_ui;
+
+    public  ICommand UpdatePreviewCommand
+    {
+        get
+        {
+            return updatePreviewCommand;
+        }
+    }
+
+    public  ICommand CreateFixtureCommand
+    {
+        get
+        {
+            return createGeometryCommand;
+        }
+    }
+
+    public  ICommand EditLayoutCommand
+    {
+        get
+        {
+            return editLayoutCommand;
+        }
+    }
+
+    public Enum IsLockMaskVisible
+    {
+        get
+        {
+            return isLockMaskvisible;
+        }
+        set
+        {
+            isLockMaskvisible = value;
+            OnPropertyChanged("IsLockMaskVisible");
+        }
+    }
+}
+public partial class EdgesViewModel : ViewModelBase
+{
+    private ICommand createEdgesCommand;
+    private ICommand undoCommand;
+    private ICommand redoCommand;
+    private ICommand defaultCommand;
+    private unsafe CreateEdges* m_model;
+    private unsafe CreateEdgesUI* m_ui;
+    private bool controlsAreEnabled;
+
+    public  ICommand CreateEdgesCommand
+    {
+        get
+        {
+            if (createEdgesCommand == null)
+                createEdgesCommand = new RelayCommand(CreateEdges, null);
+            return createEdgesCommand;
+        }
+    }
+
+    public  ICommand UndoCommand
+    {
+        get
+        {
+            if (undoCommand == null)
+                undoCommand = new RelayCommand(Undo, null);
+            return undoCommand;
+        }
+    }
+
+    public  ICommand RedoCommand
+    {
+        get
+        {
+            if (redoCommand == null)
+                redoCommand = new RelayCommand(Redo, null);
+            return redoCommand;
+        }
+    }
+
+    public  ICommand DefaultCommand
+    {
+        get
+        {
+            if (defaultCommand == null)
+                defaultCommand = new RelayCommand(Default, null);
+
+            return defaultCommand;
+        }
+    }
+
+    public bool ControlsAreEnabled
+    {
+        get
+        {
+            return controlsAreEnabled;
+        }
+        set
+        {
+            if (value != controlsAreEnabled)
+            {
+                controlsAreEnabled = value;
+                OnPropertyChanged("ControlsAreEnabled");
+            }
+        }
+    }
+
+    protected void PreModelActionCall()
+    {
+        ControlsAreEnabled = false;
+    }
+
+    protected void PostModelActionCall()
+    {
+        ControlsAreEnabled = true;
+        OnPropertyChanged("NbUndos");
+        OnPropertyChanged("NbRedos");
+    }
+}
+public partial class TrimEditorViewModel : ViewModelBase
+{
+    private ICommand smartEditCommand;
+    private ICommand movePointCommand;
+    private ICommand insertPointCommand;
+    private ICommand removePointCommand;
+    private ICommand removeLoopCommand;
+    private ICommand mergeSplitLoopsCommand;
+    private ICommand toggleCornerCommand;
+    private ICommand setArcStraightCommand;
+    private ICommand moveMultiPointCommand;
+    private ICommand doCornersCommand;
+    private ICommand deleteCornersCommand;
+    private ICommand repaintGraphicsCommand;
+    private ICommand cancelChangesCommand;
+    private ICommand applyChangesCommand;
+    private ICommand undoCommand;
+    private ICommand redoCommand;
+    private unsafe TrimEditor* m_model;
+    private unsafe TrimEditorUI* m_ui;
+
+    public  ICommand MovePointCommand
+    {
+        get
+        {
+            return movePointCommand;
+        }
+    }
+
+    public  ICommand InsertPointCommand
+    {
+        get
+        {
+            return insertPointCommand;
+        }
+    }
+
+    public  ICommand RemovePointCommand
+    {
+        get
+        {
+            return removePointCommand;
+        }
+    }
+
+    public  ICommand RemoveLoopCommand
+    {
+        get
+        {
+            return removeLoopCommand;
+        }
+    }
+
+    public  ICommand MergeSplitLoopsCommand
+    {
+        get
+        {
+            return mergeSplitLoopsCommand;
+        }
+    }
+
+    public  ICommand ToggleCornerCommand
+    {
+        get
+        {
+            return toggleCornerCommand;
+        }
+    }
+
+    public  ICommand SetArcStraightCommand
+    {
+        get
+        {
+            return setArcStraightCommand;
+        }
+    }
+
+    public  ICommand MoveMultiPointCommand
+    {
+        get
+        {
+            return moveMultiPointCommand;
+        }
+    }
+
+    public  ICommand DoCornersCommand
+    {
+        get
+        {
+            return doCornersCommand;
+        }
+    }
+
+    public  ICommand DeleteCornersCommand
+    {
+        get
+        {
+            return deleteCornersCommand;
+        }
+    }
+
+    public  ICommand RepaintGraphicsCommand
+    {
+        get
+        {
+            return repaintGraphicsCommand;
+        }
+    }
+
+    public  ICommand CancelChangesCommand
+    {
+        get
+        {
+            return cancelChangesCommand;
+        }
+    }
+
+    public  ICommand ApplyChangesCommand
+    {
+        get
+        {
+            return applyChangesCommand;
+        }
+    }
+
+    public ICommand UndoCommand
+    {
+        get
+        {
+            return undoCommand;
+        }
+    }
+
+    public ICommand RedoCommand
+    {
+        get
+        {
+            return redoCommand;
+        }
+    }
+
+    public void UpdateUndoRedoCount()
+    {
+        OnPropertyChanged("NbUndos");
+        OnPropertyChanged("NbRedos");
+    }
+
+    public void ModelChanged()
+    {
+        UpdateUndoRedoCount();
+    }
+
+    public void CurrentModeChanged()
+    {
+        OnPropertyChanged("CurrentMode");
+        UpdateUndoRedoCount();
+    }
+
+    public void CurrentCmdTypeChanged()
+    {
+        OnPropertyChanged("CurrentCmdType");
+    }
+
+    public Visibility IsDebug
+    {
+        get
+        {
+            return Visibility.Hidden;
+        }
+    }
+
+    protected void SetMovePointCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.MovePoint;
+    }
+
+    protected void SetInsertPointCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.InsertPoint;
+    }
+
+    protected void SetRemovePointCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.RemovePoint;
+    }
+
+    protected void SetRemoveLoopCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.RemoveLoop;
+    }
+
+    protected void SetMergeSplitLoopsCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.MergeSplitLoops;
+    }
+
+    protected void SetToggleCornerCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.ToggleCorner;
+    }
+
+    protected void SetSetArcStraightCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.SetArcStraight;
+    }
+
+    protected void SetMoveMultiPointCommand()
+    {
+        CurrentCmdType = TrimEditor.CmdType.MoveMultiPoint;
+    }
+}
+namespace msclr.interop
+{
+    internal class context_node_base
+    {
+        public static bool _Needs_Context = true;
+        public context_node_base() { }
+    }
+
+    internal class marshal_context : IDisposable
+    {
+        internal readonly LinkedList<object> _clean_up_list=new LinkedList<object>();
+
+        private void CleanUp()
+        {
+            IDisposable disposable;
+            LinkedList<object>.Enumerator enumerator = _clean_up_list.GetEnumerator();
+            if (enumerator.MoveNext())
+            {
+                do
+                {
+                    disposable = enumerator.Current as IDisposable;
+                    if (disposable != null)
+                        disposable.Dispose();
+                }
+                while (enumerator.MoveNext());
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+                CleanUp();
+        }
+
+        public marshal_context() { }
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
+internal class NativeBufferHandle : msclr.interop.context_node_base, IDisposable
+{
+    private unsafe sbyte* _ptr;
+
+    private unsafe void DestroyBuffer()
+    {
+        Module1.aae((void*) _ptr);
+    }
+
+    private unsafe void ReleaseBuffer()
+    {
+        Module1.aae((void*) _ptr);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+            Module1.aae((void*) _ptr);
+        else
+            ReleaseBuffer();
+    }
+
+    ~NativeBufferHandle()
+    {
+        Dispose(false);
+    }
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
+internal class UnicodeStringHandle : msclr.interop.context_node_base, IDisposable
+{
+    private IntPtr _ip;
+
+    public unsafe UnicodeStringHandle(char** _to_object, string _from_object)
+    {
+        IntPtr ptr = Marshal.StringToHGlobalUni(_from_object);
+        _ip = ptr;
+        *_to_object = (char*) _ip.ToPointer();
+    }
+
+    private void DestroyString()
+    {
+        ReleaseString();
+    }
+
+    private void ReleaseString()
+    {
+        if (_ip != IntPtr.Zero)
+            Marshal.FreeHGlobal(_ip);
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+            ReleaseString();
+        else
+            ReleaseString();
+    }
+
+    ~UnicodeStringHandle()
+    {
+        Dispose(false);
+    }
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
+internal class Globals
+{
+    public static FixtureView fixtureView;
+    public static EdgesView edgesView;
+    public static TrimEditorView trimEditorView;
+    public static TrimEditorViewModel trimEditorViewModel;
+    public static AppDomain currentDomain;
+    public static ResolveEventHandler resolveEventHandler;
+    public static string basePath;
+}
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock32
+{
+    private long data;
+    public static unsafe void DestroyNative(OpaqueBlock32* block)
+    {
+        Module1.ts(block, true, 0UL);
+    }
+}
+[StructLayout(LayoutKind.Sequential, Size = 80)]
+[NativeCppClass]
+internal struct OpaqueBlock80
+{
+    private long data;
+    public static unsafe void AssignNative(OpaqueBlock80* target, OpaqueBlock80* source)
+    {
+        Module1.uf(target, source);
+    }
+}
+namespace ModuleLoading
+{
+    [Serializable]
+    internal class ModuleLoadException : Exception
+    {
+        public const string Nested = "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n";
+
+        protected ModuleLoadException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        public ModuleLoadException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        public ModuleLoadException(string message)
+            : base(message)
+        {
+        }
+    }
+}
+namespace ModuleLoading
+{
+    [Serializable]
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException
+    {
+        private const string formatString = "\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n";
+        private Exception nestedEx;
+
+        protected ModuleLoadExceptionHandlerException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            NestedException = (Exception) info.GetValue("NestedException", typeof (Exception));
+        }
+
+        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException)
+            : base(message, innerException)
+        {
+            NestedException = nestedException;
+        }
+
+        public Exception NestedException
+        {
+            get
+            {
+                return nestedEx;
+            }
+            set
+            {
+                nestedEx = value;
+            }
+        }
+
+        public override string ToString()
+        {
+            string toString;
+            string str;
+            if (InnerException != null)
+                str = InnerException.ToString();
+            else
+                str = string.Empty;
+            if (NestedException != null)
+                toString = NestedException.ToString();
+            else
+                toString = string.Empty;
+            return string.Format(formatString, GetType(), Message ?? string.Empty, str ?? string.Empty, toString ?? string.Empty);
+        }
+
+        [SecurityCritical]
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("NestedException", (object) NestedException, typeof (Exception));
+        }
+    }
+}
+namespace ModuleLoading
+{
+    internal class ModuleUninitializer : System.Collections.Stack
+    {
+        private static object @lock;
+        internal static ModuleUninitializer _ModuleUninitializer;
+
+        [SecuritySafeCritical]
+        internal void AddHandler(EventHandler handler)
+        {
+            bool lockTaken = false;
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+                RuntimeHelpers.PrepareConstrainedRegions();
+                Monitor.Enter(@lock, ref lockTaken);
+                RuntimeHelpers.PrepareDelegate(handler);
+                Push(handler);
+            }
+            finally
+            {
+                if (lockTaken)
+                    Monitor.Exit(@lock);
+            }
+        }
+
+        [SecurityCritical]
+        static ModuleUninitializer()
+        {
+            @lock = new object();
+            _ModuleUninitializer = new ModuleUninitializer();
+        }
+
+        [SecuritySafeCritical]
+        private ModuleUninitializer()
+        {
+            EventHandler handler = new EventHandler(SingletonDomainUnload);
+            AppDomain.CurrentDomain.DomainUnload += handler;
+            AppDomain.CurrentDomain.ProcessExit += handler;
+        }
+
+        [SecurityCritical]
+        [PrePrepareMethod]
+        private void SingletonDomainUnload(object source, EventArgs arguments)
+        {
+            bool lockTaken = false;
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+                RuntimeHelpers.PrepareConstrainedRegions();
+                Monitor.Enter(@lock, ref lockTaken);
+                IEnumerator enumerator = this.GetEnumerator();
+                try
+                {
+                    while (enumerator.MoveNext())
+                        ((EventHandler)enumerator.Current)(source, arguments);
+                }
+                finally
+                {
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
+                        disposable.Dispose();
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                    Monitor.Exit(@lock);
+            }
+        }
+    }
+}
+[StructLayout(LayoutKind.Sequential, Size = 133)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock133
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 30)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock30
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock32B
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 33)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock33
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 35)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock35
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 36)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock36A
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 38)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock38
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 39)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock39
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 40)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock40
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 41)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock41
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 45)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock45
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 46)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock46
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 49)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock49
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 50)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock50
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 51)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock51
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 56)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock56
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 71)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock71
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 74)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock74
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 75)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct OpaqueBlock75
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 94)]
+[UnsafeValueType]
+[NativeCppClass]
+internal struct OpaqueBlock94
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 60)]
+[NativeCppClass]
+internal struct OpaqueBlock60A
+{
+    private int data;
+
+}
+[StructLayout(LayoutKind.Sequential, Size = 20)]
+[NativeCppClass]
+internal struct OpaqueBlock20
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+[NativeCppClass]
+internal struct OpaqueBlock28
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 36)]
+[NativeCppClass]
+internal struct OpaqueBlock36B
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 44)]
+[NativeCppClass]
+internal struct OpaqueBlock44
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 60)]
+[NativeCppClass]
+internal struct OpaqueBlock60B
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+[NativeCppClass]
+internal struct OpaqueBlock12
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+[NativeCppClass]
+internal struct AFX_MSGMAP
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 112)]
+[NativeCppClass]
+internal struct CArchive
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+[NativeCppClass]
+internal struct CDumpContext
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 376)]
+[NativeCppClass]
+internal struct CMelneZoApp
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct CObject
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 376)]
+[NativeCppClass]
+internal struct CWinApp
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+public struct CreateEdges
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+[NativeCppClass]
+public struct CreateEdgesUI
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 80)]
+[NativeCppClass]
+internal struct CreateEdgesUIImpl
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+public struct Fixture
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 144)]
+[NativeCppClass]
+[UnsafeValueType]
+internal struct FixtureCfg
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+[NativeCppClass]
+public struct FixtureUI
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 80)]
+[NativeCppClass]
+internal struct FixtureUIImpl
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+[NativeCppClass]
+internal struct HINSTANCE__
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+[NativeCppClass]
+internal struct HWND__
+{
+    private int data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct ICLRRuntimeHost
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct ICorRuntimeHost
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct IUnknown
+{
+    private long data;
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct ObrerenWPFAPI
+{
+    private long data;
+    [StructLayout(LayoutKind.Sequential, Size = 64)]
+    [UnsafeValueType]
+    [CLSCompliant(false)]
+    [NativeCppClass]
+    public struct WPFParameters
+    {
+        private long data;
+    }
+}
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct ObrerenWpfApiImpl
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+[NativeCppClass]
+internal struct PostDllMain
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 128)]
+[NativeCppClass]
+public partial struct TrimEditor
+{
+    private long data;
+}
+[StructLayout(LayoutKind.Sequential, Size = 48)]
+[NativeCppClass]
+public struct TrimEditorUI
+{
+    private long data;
+}
