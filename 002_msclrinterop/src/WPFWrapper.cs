@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Input;
 using DralaDex;
+using DralaDex.L10n;
 using System.Windows;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
@@ -89,6 +90,14 @@ public class FixtureViewModel : ViewModelBase
     private unsafe Fixture* m_model;
     private unsafe FixtureUI* m_ui;
 
+    public unsafe FixtureViewModel(Fixture* model)
+    {
+        m_model = model;
+        updatePreviewCommand = new RelayCommand(() => Module1.Fixture_UpdatePreview(m_model), null);
+        createGeometryCommand = new RelayCommand(() => Module1.Fixture_CreateGeometry(m_model), null);
+        editLayoutCommand = new RelayCommand(() => Module1.Fixture_EditLayout(m_model), null);
+    }
+
     public  ICommand UpdatePreviewCommand
     {
         get
@@ -135,6 +144,12 @@ public partial class EdgesViewModel : ViewModelBase
     private unsafe CreateEdges* m_model;
     private unsafe CreateEdgesUI* m_ui;
     private bool controlsAreEnabled;
+
+    public unsafe EdgesViewModel(CreateEdges* model)
+    {
+        m_model = model;
+        controlsAreEnabled = true;
+    }
 
     public  ICommand CreateEdgesCommand
     {
@@ -204,6 +219,34 @@ public partial class EdgesViewModel : ViewModelBase
         OnPropertyChanged("NbUndos");
         OnPropertyChanged("NbRedos");
     }
+
+    protected unsafe void CreateEdges()
+    {
+        PreModelActionCall();
+        Module1.CreateEdges_CreateEdges(m_model);
+        PostModelActionCall();
+    }
+
+    protected unsafe void Undo()
+    {
+        PreModelActionCall();
+        Module1.CreateEdges_Undo(m_model);
+        PostModelActionCall();
+    }
+
+    protected unsafe void Redo()
+    {
+        PreModelActionCall();
+        Module1.CreateEdges_Redo(m_model);
+        PostModelActionCall();
+    }
+
+    protected unsafe void Default()
+    {
+        PreModelActionCall();
+        Module1.CreateEdges_Default(m_model);
+        PostModelActionCall();
+    }
 }
 public partial class TrimEditorViewModel : ViewModelBase
 {
@@ -225,6 +268,66 @@ public partial class TrimEditorViewModel : ViewModelBase
     private ICommand redoCommand;
     private unsafe TrimEditor* m_model;
     private unsafe TrimEditorUI* m_ui;
+
+    public unsafe TrimEditorViewModel(TrimEditor* model)
+    {
+        m_model = model;
+        movePointCommand = new RelayCommand(SetMovePointCommand, null);
+        insertPointCommand = new RelayCommand(SetInsertPointCommand, null);
+        removePointCommand = new RelayCommand(SetRemovePointCommand, null);
+        removeLoopCommand = new RelayCommand(SetRemoveLoopCommand, null);
+        mergeSplitLoopsCommand = new RelayCommand(SetMergeSplitLoopsCommand, null);
+        toggleCornerCommand = new RelayCommand(SetToggleCornerCommand, null);
+        setArcStraightCommand = new RelayCommand(SetSetArcStraightCommand, null);
+        moveMultiPointCommand = new RelayCommand(SetMoveMultiPointCommand, null);
+        doCornersCommand = new RelayCommand(() => { Module1.TrimEditor_DoCorners(m_model); ModelChanged(); }, null);
+        deleteCornersCommand = new RelayCommand(() => { Module1.TrimEditor_DeleteCorners(m_model); ModelChanged(); }, null);
+        repaintGraphicsCommand = new RelayCommand(() => Module1.TrimEditor_RepaintGraphics(m_model), null);
+        cancelChangesCommand = new RelayCommand(() => { Module1.TrimEditor_CancelChanges(m_model); CurrentModeChanged(); }, null);
+        applyChangesCommand = new RelayCommand(() => { Module1.TrimEditor_ApplyChanges(m_model); CurrentModeChanged(); }, null);
+        undoCommand = new RelayCommand(() => { Module1.TrimEditor_Undo(m_model); ModelChanged(); }, null);
+        redoCommand = new RelayCommand(() => { Module1.TrimEditor_Redo(m_model); ModelChanged(); }, null);
+    }
+
+    public unsafe TrimEditor.CmdType CurrentCmdType
+    {
+        get
+        {
+            return Module1.TrimEditor_GetCmdType(m_model);
+        }
+        set
+        {
+            Module1.TrimEditor_SetCmdType(m_model, value);
+            CurrentCmdTypeChanged();
+            CurrentModeChanged();
+        }
+    }
+
+    public unsafe TrimEditor.Mode CurrentMode
+    {
+        get
+        {
+            return Module1.TrimEditor_GetMode(m_model);
+        }
+    }
+
+    public string ToolDescription
+    {
+        get
+        {
+            switch (CurrentCmdType)
+            {
+                case TrimEditor.CmdType.MovePoint: return L10n.TrimEditor_CurrentTool_MovePoint_Desc;
+                case TrimEditor.CmdType.InsertPoint: return L10n.TrimEditor_CurrentTool_InsertPoint_Desc;
+                case TrimEditor.CmdType.RemovePoint: return L10n.TrimEditor_CurrentTool_DeletePoint_Desc;
+                case TrimEditor.CmdType.RemoveLoop: return L10n.TrimEditor_CurrentTool_DeleteLoop_Desc;
+                case TrimEditor.CmdType.MergeSplitLoops: return L10n.TrimEditor_CurrentTool_MergeLoop_Desc;
+                case TrimEditor.CmdType.ToggleCorner: return L10n.TrimEditor_CurrentTool_EditControlPoint_Desc;
+                case TrimEditor.CmdType.SetArcStraight: return L10n.TrimEditor_CurrentTool_Straight_Desc;
+                default: return L10n.TrimEditor_CurrentTool_MoveMulti_Desc; // MoveMultiPoint
+            }
+        }
+    }
 
     public  ICommand MovePointCommand
     {
@@ -366,6 +469,7 @@ public partial class TrimEditorViewModel : ViewModelBase
     public void CurrentCmdTypeChanged()
     {
         OnPropertyChanged("CurrentCmdType");
+        OnPropertyChanged("ToolDescription");
     }
 
     public Visibility IsDebug
@@ -1022,7 +1126,7 @@ internal struct ObrerenWPFAPI
 }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct ObrerenWpfApiImpl
+public partial struct ObrerenWpfApiImpl
 {
     private long data;
 }
