@@ -10,6 +10,8 @@ namespace DralaDex
 		public FixtureView(IViewModelBase viewModel) : base(viewModel)
 		{
 			InitializeComponent();
+			// Stops the countdown timer, so that no refresh reaches the model once the window is closed.
+			Closed += (sender, e) => AutoRefreshController.Dispose();
 		}
 
 		private void ValueChanged(object sender)

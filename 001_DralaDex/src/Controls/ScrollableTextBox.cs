@@ -85,7 +85,7 @@ namespace DralaDex.Controls
 		{
 			double temp;
 
-			if (!double.TryParse(Text, NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out temp))
+			if (!double.TryParse(Text, NumberStyles.Float, CultureInfo.InvariantCulture.NumberFormat, out temp))
 				return;
 
 			temp += step;
