@@ -20,19 +20,19 @@ internal static unsafe class Module1
     private static readonly Dictionary<IntPtr, TrimEditor.Mode> modes = new Dictionary<IntPtr, TrimEditor.Mode>();
 
     // Frees a native block.
-    internal static void aae(void* block)
+    internal static void FreeNativeBlock(void* block)
     {
         Marshal.FreeHGlobal((IntPtr)block);
     }
 
     // Releases a native string block, which is left empty.
-    internal static void ts(OpaqueBlock32* block, bool built, ulong newSize)
+    internal static void ReleaseNativeString(OpaqueBlock32* block, bool built, ulong newSize)
     {
         *block = default(OpaqueBlock32);
     }
 
     // Copies an 80-byte block.
-    internal static void uf(OpaqueBlock80* target, OpaqueBlock80* source)
+    internal static void CopyNativeBlock(OpaqueBlock80* target, OpaqueBlock80* source)
     {
         *target = *source;
     }

@@ -568,19 +568,19 @@ internal class NativeBufferHandle : msclr.interop.context_node_base, IDisposable
 
     private unsafe void DestroyBuffer()
     {
-        Module1.aae((void*) _ptr);
+        Module1.FreeNativeBlock((void*) _ptr);
     }
 
     private unsafe void ReleaseBuffer()
     {
-        Module1.aae((void*) _ptr);
+        Module1.FreeNativeBlock((void*) _ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]
     protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         if (disposing)
-            Module1.aae((void*) _ptr);
+            Module1.FreeNativeBlock((void*) _ptr);
         else
             ReleaseBuffer();
     }
@@ -654,7 +654,7 @@ internal struct OpaqueBlock32
     private long data;
     public static unsafe void DestroyNative(OpaqueBlock32* block)
     {
-        Module1.ts(block, true, 0UL);
+        Module1.ReleaseNativeString(block, true, 0UL);
     }
 }
 [StructLayout(LayoutKind.Sequential, Size = 80)]
@@ -664,7 +664,7 @@ internal struct OpaqueBlock80
     private long data;
     public static unsafe void AssignNative(OpaqueBlock80* target, OpaqueBlock80* source)
     {
-        Module1.uf(target, source);
+        Module1.CopyNativeBlock(target, source);
     }
 }
 namespace ModuleLoading
