@@ -46,24 +46,24 @@ namespace DralaDex
             nvc["category"] = (Category.SelectedItem as ComboBoxItem).Tag.ToString();
 
 
-            Sendfile(nvc);
+            SendFile(nvc);
         }
 
-        private void Sendfile(NameValueCollection nvc)
+        private void SendFile(NameValueCollection nvc)
         {
             // The text box is read here, on the UI thread, because the worker thread cannot touch
             // controls.
-            var fileAdress = FileAddress.Text;
+            var fileAddress = FileAddress.Text;
 
-            var pth = new Thread(() => {
+            var uploadThread = new Thread(() => {
                 try
                 {
                     var uploads = new System.Collections.Generic.List<UploadFile>();
                     // An empty path sends only the fields; a file goes in the form part named
                     // "at".
-                    if (fileAdress.Length > 0)
+                    if (fileAddress.Length > 0)
                     {
-                        var finfo = new FileInfo(fileAdress);
+                        var finfo = new FileInfo(fileAddress);
                         uploads.Add(new UploadFile
                         {
                             ContentType = "application/octet-stream",
@@ -83,7 +83,7 @@ namespace DralaDex
                     Dispatcher.BeginInvoke(new Action(() => Close()));
                 }
             });
-            pth.Start();
+            uploadThread.Start();
         }
 
 

@@ -33,11 +33,11 @@ public class ViewModelBase : INotifyPropertyChanged, IViewModelBase
         raise_PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
     }
 
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
         PropertyChangedEventHandler eventHandler = PropertyChanged;
         if (eventHandler != null)
-            eventHandler.Invoke(value0, value1);
+            eventHandler.Invoke(sender, e);
     }
 }
 
@@ -86,7 +86,7 @@ public class FixtureViewModel : ViewModelBase
     private ICommand updatePreviewCommand;
     private ICommand createGeometryCommand;
     private ICommand editLayoutCommand;
-    private Enum isLockMaskvisible;
+    private Enum isLockMaskVisible;
     private unsafe Fixture* m_model;
     private unsafe FixtureUI* m_ui;
 
@@ -126,11 +126,11 @@ public class FixtureViewModel : ViewModelBase
     {
         get
         {
-            return isLockMaskvisible;
+            return isLockMaskVisible;
         }
         set
         {
-            isLockMaskvisible = value;
+            isLockMaskVisible = value;
             OnPropertyChanged("IsLockMaskVisible");
         }
     }
