@@ -534,17 +534,11 @@ namespace msclr.interop
 
         private void CleanUp()
         {
-            IDisposable disposable;
-            LinkedList<object>.Enumerator enumerator = _clean_up_list.GetEnumerator();
-            if (enumerator.MoveNext())
+            foreach (object item in _clean_up_list)
             {
-                do
-                {
-                    disposable = enumerator.Current as IDisposable;
-                    if (disposable != null)
-                        disposable.Dispose();
-                }
-                while (enumerator.MoveNext());
+                IDisposable disposable = item as IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
             }
         }
 
@@ -568,19 +562,19 @@ internal class NativeBufferHandle : msclr.interop.context_node_base, IDisposable
 
     private unsafe void DestroyBuffer()
     {
-        Module1.FreeNativeBlock((void*) _ptr);
+        Module1.FreeNativeBlock(_ptr);
     }
 
     private unsafe void ReleaseBuffer()
     {
-        Module1.FreeNativeBlock((void*) _ptr);
+        Module1.FreeNativeBlock(_ptr);
     }
 
     [HandleProcessCorruptedStateExceptions]
     protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         if (disposing)
-            Module1.FreeNativeBlock((void*) _ptr);
+            DestroyBuffer();
         else
             ReleaseBuffer();
     }
@@ -601,8 +595,7 @@ internal class UnicodeStringHandle : msclr.interop.context_node_base, IDisposabl
 
     public unsafe UnicodeStringHandle(char** _to_object, string _from_object)
     {
-        IntPtr ptr = Marshal.StringToHGlobalUni(_from_object);
-        _ip = ptr;
+        _ip = Marshal.StringToHGlobalUni(_from_object);
         *_to_object = (char*) _ip.ToPointer();
     }
 
@@ -621,7 +614,7 @@ internal class UnicodeStringHandle : msclr.interop.context_node_base, IDisposabl
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         if (disposing)
-            ReleaseString();
+            DestroyString();
         else
             ReleaseString();
     }
@@ -724,24 +717,16 @@ namespace ModuleLoading
 
         public override string ToString()
         {
-            string toString;
-            string str;
-            if (InnerException != null)
-                str = InnerException.ToString();
-            else
-                str = string.Empty;
-            if (NestedException != null)
-                toString = NestedException.ToString();
-            else
-                toString = string.Empty;
-            return string.Format(formatString, GetType(), Message ?? string.Empty, str ?? string.Empty, toString ?? string.Empty);
+            string inner = InnerException != null ? InnerException.ToString() : string.Empty;
+            string nested = NestedException != null ? NestedException.ToString() : string.Empty;
+            return string.Format(formatString, GetType(), Message ?? string.Empty, inner, nested);
         }
 
         [SecurityCritical]
         public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
             base.GetObjectData(info, context);
-            info.AddValue("NestedException", (object) NestedException, typeof (Exception));
+            info.AddValue("NestedException", NestedException, typeof (Exception));
         }
     }
 }
@@ -796,18 +781,8 @@ namespace ModuleLoading
             {
                 RuntimeHelpers.PrepareConstrainedRegions();
                 Monitor.Enter(@lock, ref lockTaken);
-                IEnumerator enumerator = this.GetEnumerator();
-                try
-                {
-                    while (enumerator.MoveNext())
-                        ((EventHandler)enumerator.Current)(source, arguments);
-                }
-                finally
-                {
-                    IDisposable disposable = enumerator as IDisposable;
-                    if (disposable != null)
-                        disposable.Dispose();
-                }
+                foreach (EventHandler handler in this)
+                    handler(source, arguments);
             }
             finally
             {
